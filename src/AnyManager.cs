@@ -67,7 +67,7 @@ public class AnyManager : MonoBehaviour
     IEnumerator LoadingScene()
     {
         bool loadingIsDone = true;
-        yield return new WaitWhile(() => sceneLoading.isDone == loadingIsDone);
+        yield return new WaitWhile(() => sceneLoading.isDone != loadingIsDone);
         // Unpauses unless easy mode and first start are both set.
         if (!DataCtrl.instance.data.easyModeEnabled || !DataCtrl.instance.data.gameFirstStart)
         {

@@ -108,6 +108,7 @@ public class CatCtrlBoss : MonoBehaviour
 
                 playerCtrl.powerBarValue += playerCtrl.powerBarTreshold * Time.deltaTime;
                 playerCtrl.powerBar.value = playerCtrl.powerBarValue;
+                canJumpNow = true;
 
                 // max jump charge
                 if (playerCtrl.jumpStrength >= 1300f)

@@ -64,9 +64,7 @@ public class DailyBonus : MonoBehaviour
 		secondsLeft -= ((int)secondsLeft / 3600) * 3600;
 
 		r += ((int)secondsLeft / 60).ToString("00") + "m ";
-		// The seconds part uses a float modulo, so ToString("00") rounds the value; 59.6 is shown
-		// as "60".
-		r += (secondsLeft % 60).ToString("00") + "s";
+		r += ((int)secondsLeft % 60).ToString("00") + "s";
 
 		wheelTimer.text = r;
 

@@ -72,6 +72,9 @@ public class DataCtrl : MonoBehaviour {
     void Start () {
 
         data.BossBattleOnThisLevel = false;
+        RandomBegin();
+        Screen.SetResolution(data.ScreenX, data.ScreenY, true);
+        Application.targetFrameRate = data.targetFPS;
         
 
         StartingLives();
@@ -104,7 +107,7 @@ public class DataCtrl : MonoBehaviour {
 
         // Once randomRange picks have been drawn, or randomizing is off, randomNumber keeps its
         // last value and that scene is loaded again.
-        if(GameCtrl.instance.data.canRandomize && j < data.randomRange)
+        if(data.canRandomize && j < data.randomRange)
        
         {
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Counts the frames in each real-time second; the count is reset and never displayed.
+/// Counts the frames in each real-time second and logs the count.
 /// </summary>
 public class Debug_FPS : MonoBehaviour
 {
@@ -24,6 +24,7 @@ public class Debug_FPS : MonoBehaviour
         fps++;
         if (curr_timer >= 1)
         {
+            Debug.Log("FPS: " + fps);
             fps = 0;
             // One second is subtracted rather than resetting to zero, so the leftover time carries
             // into the next window.

@@ -44,9 +44,9 @@ public class EnemySpawner : MonoBehaviour
         currentPoint++;
         totalSpawned++;
         yield return new WaitForSeconds(spawnDelay);
-        // The check runs after the count goes up, so toSpawn of 2 gives three spawns. Each spawn
+        // The check runs after the count goes up, so toSpawn of 2 gives two spawns. Each spawn
         // chains a new coroutine.
-        if(totalSpawned <= toSpawn){
+        if(totalSpawned < toSpawn){
             StartCoroutine(SpawnEnemy());
         }
     }

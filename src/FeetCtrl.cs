@@ -19,6 +19,7 @@ public class FeetCtrl : MonoBehaviour
             // While the feet touch a Platform, the player is parented to it so it moves with the
             // platform.
             player.transform.parent = other.gameObject.transform;
+            playerCtrl.isGrounded = true;
         }
     }
     void OnTriggerExit2D(Collider2D other)
@@ -28,6 +29,7 @@ public class FeetCtrl : MonoBehaviour
             // Leaving any Platform unparents the player, and the next Stay parents it again if it
             // still touches one.
             player.transform.parent = null;
+            playerCtrl.isGrounded = false;
         }
     }
 }

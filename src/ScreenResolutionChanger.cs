@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Exposes a camera and a target aspect in the inspector. Start does no work.
+/// Gives the camera the target aspect set in the inspector.
 /// </summary>
 public class ScreenResolutionChanger : MonoBehaviour
 {
@@ -9,6 +9,6 @@ public class ScreenResolutionChanger : MonoBehaviour
     public float targetAspect;
     void Start()
     {
-
+        cam.aspect = targetAspect;
     }
 }

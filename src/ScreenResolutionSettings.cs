@@ -53,21 +53,22 @@ public class ScreenResolutionSettings : MonoBehaviour
     }
 
     /// <summary>
-    /// Stores the width and height and saves them through DataCtrl. Nothing here changes the live
-    /// screen.
+    /// Stores the width and height, saves them through DataCtrl and applies them to the screen.
     /// </summary>
     public void ChangeScreenResolution(int ScreenX, int ScreenY)
     {
         DataCtrl.instance.data.ScreenX = ScreenX;
         DataCtrl.instance.data.ScreenY = ScreenY;
         DataCtrl.instance.SaveData();
+        Screen.SetResolution(ScreenX, ScreenY, true);
     }
     /// <summary>
-    /// Only records the rate and saves it. It does not set the running frame rate.
+    /// Records the rate, saves it and sets the running frame rate.
     /// </summary>
     public void changeFPS(int targetFPS)
     {
         DataCtrl.instance.data.targetFPS = targetFPS;
         DataCtrl.instance.SaveData();
+        Application.targetFrameRate = targetFPS;
     }
 }
