@@ -1,0 +1,91 @@
+using UnityEngine;
+using Xunit;
+
+public class PlayerTests : GameTest
+{
+    static CatCtrlBoss Fight(PlayerCtrl cat)
+    {
+        cat.isGrounded = true;
+        cat.jumpCharge = cat.multiplier = 600f;
+        cat.powerBarTreshold = 1f;
+        var boss = On<CatCtrlBoss>(cat);
+        boss.fightStarted = true;
+        Run();
+        return boss;
+    }
+
+    [Fact]
+    public void BeforeTheFightTheCatWalksAtItsSpeed()
+    {
+        var cat = Cat();
+        cat.playerSpeed = 2f;
+        On<CatCtrlBoss>(cat);
+        Run(1f);
+        Near(new Vector3(2f, 0f, 0f), cat.transform.position, 0.05f);
+    }
+
+    [Fact]
+    public void AShortChargeJumpsStraightUpOnTheNextPhysicsStep()
+    {
+        var cat = Cat();
+        Fight(cat);
+        Input.keysHeld.Add(KeyCode.Space);
+        Run(0.5f);
+        Assert.Equal(300f, cat.jumpStrength, 0);
+        Assert.Equal(0.5f, cat.powerBar.value, 1);
+        Input.keysHeld.Clear();
+        Run();
+        Assert.Equal(0f, cat.rb.velocity.y);
+        Run();
+        Assert.True(cat.rb.velocity.y > 0f);
+        Assert.Equal(0f, cat.rb.velocity.x);
+        Assert.Equal((0f, 0f), (cat.jumpStrength, cat.powerBar.value));
+    }
+
+    [Fact]
+    public void AFullChargeCapsJumpsForwardAndStopsOnLanding()
+    {
+        var cat = Cat();
+        Fight(cat);
+        Input.mouseButtonsHeld.Add(0);
+        Run(3f);
+        Assert.Equal((1300f, 1f), (cat.jumpStrength, cat.jumpCharge));
+        Input.mouseButtonsHeld.Clear();
+        Run(2f / 60f);
+        Assert.True(cat.rb.velocity.x > 0f && cat.rb.velocity.y > 0f);
+        Assert.Equal(600f, cat.jumpCharge);
+        Run();
+        Assert.Equal((0f, 0f), (cat.rb.velocity.x, cat.rb.velocity.y));
+        Assert.False(cat.haltJump || cat.canJumpFromPlace);
+    }
+
+    [Fact]
+    public void TheFightTurnsTheCatBlueWithMoreGravityUntilDisabled()
+    {
+        var cat = Cat();
+        var boss = Fight(cat);
+        Assert.Equal(Color.blue, cat.rend.color);
+        Assert.Equal(5.5f, cat.rb.gravityScale);
+        boss.EnableJumpMeter();
+        Assert.True(cat.canvass.activeSelf);
+        boss.enabled = false;
+        Assert.False(cat.canvass.activeSelf);
+        Assert.Equal(4f, cat.rb.gravityScale);
+    }
+
+    [Fact]
+    public void FeetGroundTheCatOnAPlatformThatCarriesIt()
+    {
+        var cat = Cat();
+        var feet = Add<FeetCtrl>(f => { f.transform.parent = cat.transform; f.player = cat.gameObject; });
+        Run();
+        var platform = Add<BoxCollider2D>(null, "Platform");
+        feet.gameObject.SendMessage("OnTriggerStay2D", platform);
+        Assert.True(cat.isGrounded);
+        platform.transform.position = new Vector3(3f, 1f, 0f);
+        Near(new Vector3(3f, 1f, 0f), cat.transform.position);
+        feet.gameObject.SendMessage("OnTriggerExit2D", platform);
+        Assert.False(cat.isGrounded);
+        Assert.Null(cat.transform.parent);
+    }
+}
