@@ -57,14 +57,14 @@ namespace UnityEngine
                 foreach (var b in Live()) if (!b.started) { b.started = true; Call(b, "Start"); }
                 if (Time.timeScale > 0f)
                 {
-                    foreach (var b in Live()) Call(b, "FixedUpdate");
+                    Broadcast("FixedUpdate");
                     foreach (var rb in objects.ToList().Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Rigidbody2D>()))
                         if (rb != null && !rb.isKinematic) rb.transform.position += (Vector3)(rb.velocity * Time.deltaTime);
                 }
-                foreach (var b in Live()) Call(b, "Update");
+                Broadcast("Update");
                 routines.RemoveAll(r => r.owner == null);
                 foreach (var r in routines.ToList())
-                    if (r.owner != null && r.owner.gameObject.activeInHierarchy && r.frame < frame && !(r.wait is YieldInstruction y && y.Waiting)) r.Next();
+                    if (r.owner.gameObject.activeInHierarchy && r.frame < frame && !(r.wait is YieldInstruction y && y.Waiting)) r.Next();
                 foreach (var i in invokes.ToList())
                     if (Time.time >= i.at) { invokes.Remove(i); if (i.owner != null) Call(i.owner, i.method); }
                 foreach (var load in loads.ToList())
@@ -131,7 +131,7 @@ namespace UnityEngine
             if (scenes.TryGetValue(index, out var build)) build();
         }
 
-        /// <summary>Sends a message such as OnApplicationQuit to every live script.</summary>
+        /// <summary>Sends a message such as Update or OnApplicationQuit to every live script.</summary>
         internal static void Broadcast(string name)
         {
             foreach (var b in Live()) Call(b, name);
