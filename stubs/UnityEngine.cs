@@ -54,14 +54,14 @@ namespace UnityEngine
                 Time.realtimeSinceStartup += seconds;
                 Time.deltaTime = seconds * Time.timeScale;
                 Time.time += Time.deltaTime;
-                foreach (var b in Live()) if (!b.started) { b.started = true; Call(b, "Start"); }
+                foreach (var b in Live()) Begin(b);
                 if (Time.timeScale > 0f)
                 {
-                    Broadcast("FixedUpdate");
+                    Tick("FixedUpdate");
                     foreach (var rb in objects.ToList().Where(o => o.activeInHierarchy).Select(o => o.GetComponent<Rigidbody2D>()))
                         if (rb != null && !rb.isKinematic) rb.transform.position += (Vector3)(rb.velocity * Time.deltaTime);
                 }
-                Broadcast("Update");
+                Tick("Update");
                 routines.RemoveAll(r => r.owner == null);
                 foreach (var r in routines.ToList())
                     if (r.owner.gameObject.activeInHierarchy && r.frame < frame && !(r.wait is YieldInstruction y && y.Waiting)) r.Next();
@@ -72,6 +72,17 @@ namespace UnityEngine
                 foreach (var d in toDestroy.ToList())
                     if (Time.time >= d.at) { toDestroy.Remove(d); DestroyNow(d.target); }
             }
+        }
+
+        static void Begin(MonoBehaviour b)
+        {
+            if (!b.started) { b.started = true; Call(b, "Start"); }
+        }
+
+        /// <summary>Sends FixedUpdate or Update; a script made earlier in the frame gets its Start first.</summary>
+        static void Tick(string name)
+        {
+            foreach (var b in Live()) { Begin(b); Call(b, name); }
         }
 
         static List<MonoBehaviour> Live() => objects.ToList().Where(o => o.activeInHierarchy)
@@ -173,19 +184,26 @@ namespace UnityEngine
         public static Object FindObjectOfType(Type type) => World.objects.Where(o => o.activeInHierarchy)
             .SelectMany(o => o.components).FirstOrDefault(type.IsInstanceOfType);
 
-        /// <summary>Copies a GameObject with its components (not its children), then wakes the copies.</summary>
+        /// <summary>Copies a GameObject with its components (not its children), points the copies' fields that
+        /// held the original or its components at the copy's own, then wakes the copies.</summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
             var copy = new GameObject(original.name) { tag = original.tag };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
+            var own = new Dictionary<Object, Object> { [original] = copy, [original.transform] = copy.transform };
             foreach (var c in original.components.Where(c => !(c is Transform)))
             {
                 var clone = (Component)c.MemberwiseClone();
                 clone.gameObject = copy;
                 if (clone is MonoBehaviour b) b.started = b.awoken = false;
                 copy.components.Add(clone);
+                own[c] = clone;
             }
+            foreach (var clone in copy.components)
+                for (var t = clone.GetType(); t != typeof(Component); t = t.BaseType)
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (f.GetValue(clone) is Object o && own.TryGetValue(o, out var mine)) f.SetValue(clone, mine);
             foreach (var b in copy.components.OfType<MonoBehaviour>().ToList()) copy.Wake(b);
             return copy;
         }

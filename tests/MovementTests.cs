@@ -64,15 +64,31 @@ public class MovementTests : GameTest
     }
 
     [Fact]
-    public void SinCosSpawnerAlternatesSpawnDelayApart()
+    public void SinCosSpawnerAlternatesSpawnDelayApartAndTheCopiesRunOnTheirOwnParts()
     {
-        var spawner = Add<EnemySpawnerSinCos>(s => { s.enemySin = new GameObject("sin"); s.enemyCos = new GameObject("cos"); s.spawnDelay = 1f; });
+        Data().hardModeAnimation = true;
+        Data().newAnimationSpeed = 1.5f;
+        // Prefabs are not in play: inactive objects that only Instantiate reads.
+        var sin = Panel();
+        sin.name = "sin";
+        sin.AddComponent<Rigidbody2D>();
+        sin.AddComponent<ChangePosPlayerY>().speed = 1f;
+        var cos = Panel();
+        cos.name = "cos";
+        var wave = cos.AddComponent<CosMovement>();
+        wave.anim = cos.AddComponent<Animator>();
+        wave.destroyAfterSeconds = 10;
+        var spawner = Add<EnemySpawnerSinCos>(s => { s.enemySin = sin; s.enemyCos = cos; s.spawnDelay = 1f; });
         Run();
         Assert.Equal(new[] { "sin" }, Children(spawner));
         Run(1.05f);
         Assert.Equal(new[] { "sin", "cos" }, Children(spawner));
         Run(1f);
         Assert.Equal(new[] { "sin", "cos", "sin" }, Children(spawner));
+        var copy = World.objects.Last(o => o.name == "cos").GetComponent<CosMovement>();
+        Assert.Same(copy.GetComponent<Animator>(), copy.anim);
+        Assert.Equal((1.5f, 1f), (copy.anim.speed, wave.anim.speed));
+        Assert.Equal(1f, World.objects.Last(o => o.name == "sin").GetComponent<Rigidbody2D>().velocity.x);
     }
 
     [Fact]
