@@ -7,7 +7,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 const int GameScene = 372;
-World.Reset(Directory.CreateTempSubdirectory("catgame").FullName);
+var save = Directory.CreateTempSubdirectory("catgame").FullName;
+World.Reset(save);
 GameObject cat = null;
 
 World.scenes[0] = () =>
@@ -84,6 +85,7 @@ for (int frame = 1; frame <= 360; frame++)
 }
 Application.Quit();
 Console.WriteLine($"quit: {DataCtrl.instance.data.totalTimePlayed:0.00}s played, saved");
+Directory.Delete(save, true);
 
 GameObject Panel(string name)
 {

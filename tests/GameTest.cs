@@ -8,12 +8,17 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts from a fresh world and save folder, and fails if a script threw.</summary>
+/// <summary>Each test starts from a fresh world and save folder, removes the folder, and fails if a script threw.</summary>
 public abstract class GameTest : IDisposable
 {
     protected readonly string save = Directory.CreateTempSubdirectory("catgame").FullName;
     protected GameTest() => World.Reset(save);
-    public void Dispose() => Assert.Empty(World.errors);
+
+    public void Dispose()
+    {
+        Directory.Delete(save, true);
+        Assert.Empty(World.errors);
+    }
 
     /// <summary>A new object with the component, its fields set before Awake as a scene sets them.</summary>
     protected static T Add<T>(Action<T> set = null, string tag = "Untagged") where T : Component, new()

@@ -3,15 +3,25 @@ using Xunit;
 
 public class PlayerTests : GameTest
 {
-    static CatCtrlBoss Fight(PlayerCtrl cat)
+    /// <summary>The cat's feet, standing on a Platform.</summary>
+    static (GameObject feet, BoxCollider2D platform) Stand(PlayerCtrl cat)
     {
-        cat.isGrounded = true;
+        var feet = Add<FeetCtrl>(f => { f.transform.parent = cat.transform; f.player = cat.gameObject; });
+        Run();
+        var platform = Add<BoxCollider2D>(null, "Platform");
+        feet.gameObject.SendMessage("OnTriggerStay2D", platform);
+        return (feet.gameObject, platform);
+    }
+
+    static (CatCtrlBoss boss, GameObject feet, BoxCollider2D platform) Fight(PlayerCtrl cat)
+    {
+        var (feet, platform) = Stand(cat);
         cat.jumpCharge = cat.multiplier = 600f;
         cat.powerBarTreshold = 1f;
         var boss = On<CatCtrlBoss>(cat);
         boss.fightStarted = true;
         Run();
-        return boss;
+        return (boss, feet, platform);
     }
 
     [Fact]
@@ -46,14 +56,20 @@ public class PlayerTests : GameTest
     public void AFullChargeCapsJumpsForwardAndStopsOnLanding()
     {
         var cat = Cat();
-        Fight(cat);
+        var (_, feet, platform) = Fight(cat);
         Input.mouseButtonsHeld.Add(0);
         Run(3f);
         Assert.Equal((1300f, 1f), (cat.jumpStrength, cat.jumpCharge));
         Input.mouseButtonsHeld.Clear();
         Run(2f / 60f);
-        Assert.True(cat.rb.velocity.x > 0f && cat.rb.velocity.y > 0f);
+        var jump = cat.rb.velocity;
+        Assert.True(jump.x > 0f && jump.y > 0f);
         Assert.Equal(600f, cat.jumpCharge);
+        feet.SendMessage("OnTriggerExit2D", platform);
+        Run(0.5f);
+        Assert.Equal((jump.x, jump.y), (cat.rb.velocity.x, cat.rb.velocity.y));
+        Assert.True(cat.haltJump && cat.transform.position.y > 1f);
+        feet.SendMessage("OnTriggerStay2D", platform);
         Run();
         Assert.Equal((0f, 0f), (cat.rb.velocity.x, cat.rb.velocity.y));
         Assert.False(cat.haltJump || cat.canJumpFromPlace);
@@ -63,7 +79,7 @@ public class PlayerTests : GameTest
     public void TheFightTurnsTheCatBlueWithMoreGravityUntilDisabled()
     {
         var cat = Cat();
-        var boss = Fight(cat);
+        var boss = Fight(cat).boss;
         Assert.Equal(Color.blue, cat.rend.color);
         Assert.Equal(5.5f, cat.rb.gravityScale);
         boss.EnableJumpMeter();
@@ -77,14 +93,11 @@ public class PlayerTests : GameTest
     public void FeetGroundTheCatOnAPlatformThatCarriesIt()
     {
         var cat = Cat();
-        var feet = Add<FeetCtrl>(f => { f.transform.parent = cat.transform; f.player = cat.gameObject; });
-        Run();
-        var platform = Add<BoxCollider2D>(null, "Platform");
-        feet.gameObject.SendMessage("OnTriggerStay2D", platform);
+        var (feet, platform) = Stand(cat);
         Assert.True(cat.isGrounded);
         platform.transform.position = new Vector3(3f, 1f, 0f);
         Near(new Vector3(3f, 1f, 0f), cat.transform.position);
-        feet.gameObject.SendMessage("OnTriggerExit2D", platform);
+        feet.SendMessage("OnTriggerExit2D", platform);
         Assert.False(cat.isGrounded);
         Assert.Null(cat.transform.parent);
     }
