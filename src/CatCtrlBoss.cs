@@ -88,7 +88,7 @@ public class CatCtrlBoss : MonoBehaviour
     private void ChargedJump(float X)
     {
 
-        playerCtrl.jumpSpeedX = X;
+        if (!laikasJumpint) playerCtrl.jumpSpeedX = X;
 
         if (((Input.GetKey(KeyCode.Space)) && !playerCtrl.bossFight) || ((Input.GetMouseButton(0)) && !playerCtrl.bossFight))
         {

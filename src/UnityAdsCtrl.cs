@@ -87,8 +87,8 @@ public class UnityAdsCtrl : MonoBehaviour {
 
 
     /// <summary>
-    /// Only a finished ad grants a reward. Failed or skipped clears the +15 lives request so a
-    /// later finished ad cannot grant it.
+    /// Only a finished ad grants a reward. Failed or skipped clears the +15 lives and doubled cat
+    /// dollars requests so a later finished ad cannot grant them.
     /// </summary>
     private void HandleAdResult(ShowResult result)
     {
@@ -97,11 +97,13 @@ public class UnityAdsCtrl : MonoBehaviour {
         case ShowResult.Failed:
              
             DataCtrl.instance.data.get15ExtraLives = false;
+            DataCtrl.instance.data.doubleCatDollars = false;
             break;
 
         case ShowResult.Skipped:
 
             DataCtrl.instance.data.get15ExtraLives = false;
+            DataCtrl.instance.data.doubleCatDollars = false;
 
             break;
 

@@ -151,8 +151,13 @@ public class GameSceneTests : GameTest
         router.Extra15LivesForAd();
         Advertisement.nextResult = ShowResult.Failed;
         router.Extra15LivesForAd();
+        router.DoubleCatDollars();
         Assert.False(Data().get15ExtraLives || Data().gotTheExtraLives);
         Assert.Equal(0, Data().howManyAdsWatched);
+        Data().giveUpBonus = true;
+        Advertisement.nextResult = ShowResult.Finished;
+        UnityAdsCtrl.instance.ShowRewardedVideoAdUnity();
+        Assert.True(GameCtrl.instance.levelCompletePanel.activeSelf);
     }
 
     [Fact]

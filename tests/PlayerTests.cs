@@ -45,7 +45,10 @@ public class PlayerTests : GameTest
         Assert.Equal(0.5f, cat.powerBar.value, 1);
         Input.keysHeld.Clear();
         Run();
+        Time.timeScale = 0f;
+        Run();
         Assert.Equal(0f, cat.rb.velocity.y);
+        Time.timeScale = 1f;
         Run();
         Assert.True(cat.rb.velocity.y > 0f);
         Assert.Equal(0f, cat.rb.velocity.x);
