@@ -15,6 +15,7 @@ public class ChangePosPlayerY : MonoBehaviour
     private bool kiltIVirsu;
     private bool leistisZemyn;
     private float x;
+    private float playerY;
     public Animator anim;
 
     void Awake()
@@ -55,7 +56,7 @@ public class ChangePosPlayerY : MonoBehaviour
             // Vertical speed grows by 50 units per second each frame until the target is reached,
             // then it is zeroed.
             x = rb.velocity.y + 50f * Time.deltaTime;
-            if (this.transform.position.y >= playerCtrl.transform.position.y)
+            if (this.transform.position.y >= playerY)
             {
                 rb.velocity = new Vector2(rb.velocity.x, 0); ;
                 kiltIVirsu = false;
@@ -68,7 +69,7 @@ public class ChangePosPlayerY : MonoBehaviour
         else if (leistisZemyn)
         {
             x = rb.velocity.y - 50f * Time.deltaTime;
-            if (this.transform.position.y <= playerCtrl.transform.position.y)
+            if (this.transform.position.y <= playerY)
             {
                 rb.velocity = new Vector2(rb.velocity.x, 0);
                 leistisZemyn = false;
@@ -89,7 +90,7 @@ public class ChangePosPlayerY : MonoBehaviour
     public void GetYOfPlayer()
     {
 
-        float playerY = playerCtrl.transform.position.y;
+        playerY = playerCtrl.transform.position.y;
 
         if (this.transform.position.y <= playerCtrl.transform.position.y)
         {

@@ -248,6 +248,8 @@ public class DataCtrl : MonoBehaviour {
 
    public void ActivateBackgroundMusic () {
 
+        StopAllCoroutines ();
+        deactivateMusic = false;
         audioSource.clip = reguliariMuzika;
         audioSource.enabled = true;
         StartCoroutine (GarsejaMuzika ());
@@ -261,6 +263,7 @@ public class DataCtrl : MonoBehaviour {
        
 
 
+        StopAllCoroutines ();
         deactivateMusic = true;
         StartCoroutine (TylstaMuzika ());
 

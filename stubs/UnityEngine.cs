@@ -64,7 +64,7 @@ namespace UnityEngine
                 Tick("Update");
                 routines.RemoveAll(r => r.owner == null);
                 foreach (var r in routines.ToList())
-                    if (r.owner.gameObject.activeInHierarchy && r.frame < frame && !(r.wait is YieldInstruction y && y.Waiting)) r.Next();
+                    if (routines.Contains(r) && r.owner.gameObject.activeInHierarchy && r.frame < frame && !(r.wait is YieldInstruction y && y.Waiting)) r.Next();
                 foreach (var i in invokes.ToList())
                     if (Time.time >= i.at) { invokes.Remove(i); if (i.owner != null) Call(i.owner, i.method); }
                 foreach (var load in loads.ToList())
@@ -109,6 +109,8 @@ namespace UnityEngine
             routines.Add(r);
             r.Next();
         }
+
+        internal static void StopAll(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
 
         internal static void Invoke(MonoBehaviour owner, string method, float seconds) => invokes.Add((owner, method, Time.time + seconds));
 
@@ -311,6 +313,7 @@ namespace UnityEngine
         public bool useGUILayout = true;
         /// <summary>Runs the routine up to its first yield now, and on from there in the frames that follow.</summary>
         public void StartCoroutine(IEnumerator routine) => World.Start(this, routine);
+        public void StopAllCoroutines() => World.StopAll(this);
         public void Invoke(string methodName, float time) => World.Invoke(this, methodName, time);
     }
 
