@@ -66,8 +66,7 @@ public class AnyManager : MonoBehaviour
 
     IEnumerator LoadingScene()
     {
-        bool loadingIsDone = true;
-        yield return new WaitWhile(() => sceneLoading.isDone != loadingIsDone);
+        yield return new WaitWhile(() => !sceneLoading.isDone);
         // Unpauses unless easy mode and first start are both set.
         if (!DataCtrl.instance.data.easyModeEnabled || !DataCtrl.instance.data.gameFirstStart)
         {
