@@ -14,7 +14,7 @@ public class ChangePosPlayerY : MonoBehaviour
 
     private bool kiltIVirsu;
     private bool leistisZemyn;
-    private float x;
+    private float velocityY;
     private float playerY;
     public Animator anim;
 
@@ -55,20 +55,20 @@ public class ChangePosPlayerY : MonoBehaviour
 
             // Vertical speed grows by 50 units per second each frame until the target is reached,
             // then it is zeroed.
-            x = rb.velocity.y + 50f * Time.deltaTime;
+            velocityY = rb.velocity.y + 50f * Time.deltaTime;
             if (this.transform.position.y >= playerY)
             {
-                rb.velocity = new Vector2(rb.velocity.x, 0); ;
+                rb.velocity = new Vector2(rb.velocity.x, 0);
                 kiltIVirsu = false;
             }
             else
             {
-                rb.velocity = new Vector2(rb.velocity.x, x);
+                rb.velocity = new Vector2(rb.velocity.x, velocityY);
             }
         }
         else if (leistisZemyn)
         {
-            x = rb.velocity.y - 50f * Time.deltaTime;
+            velocityY = rb.velocity.y - 50f * Time.deltaTime;
             if (this.transform.position.y <= playerY)
             {
                 rb.velocity = new Vector2(rb.velocity.x, 0);
@@ -76,7 +76,7 @@ public class ChangePosPlayerY : MonoBehaviour
             }
             else
             {
-                rb.velocity = new Vector2(rb.velocity.x, x);
+                rb.velocity = new Vector2(rb.velocity.x, velocityY);
             }
 
         }

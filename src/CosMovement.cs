@@ -9,7 +9,7 @@ public class CosMovement : MonoBehaviour
     Vector3 axis;
     Vector3 pos;
     public int destroyAfterSeconds;
-    float mmm;
+    float phase;
     GameObject explosionParent;
     public Animator anim;
     float pridedamaSuma;
@@ -53,11 +53,11 @@ public class CosMovement : MonoBehaviour
     {
 
         // Move along X Axis
-        mmm += pridedamaSuma;
+        phase += pridedamaSuma;
         pos += -transform.right * Time.deltaTime * MoveSpeed;
 
         // Move Up and Down along Y Axis in a sine wave
-        transform.position = pos + axis * Mathf.Cos(mmm * frequency) * magnitude;
+        transform.position = pos + axis * Mathf.Cos(phase * frequency) * magnitude;
 
     }
 }

@@ -10,11 +10,11 @@ using UnityEngine.UI;
 /// </summary>
 public class Router : MonoBehaviour
 {
-    SceneManageris sceemanager;
+    SceneManageris sceneManager;
     void Start()
     {
         // This lookup runs once, so a SceneManageris must already exist when Start runs.
-        sceemanager = FindObjectOfType(typeof(SceneManageris)) as SceneManageris;
+        sceneManager = FindObjectOfType(typeof(SceneManageris)) as SceneManageris;
     }
     public void ShowPausePanel()
     {
@@ -27,13 +27,13 @@ public class Router : MonoBehaviour
     public void ReloadingScene()
     {
         // The flag is set before ReloadENDLevels runs. GoToMenu sets it to false on the same path.
-        sceemanager.reloadPressed = true;
-        sceemanager.ReloadENDLevels();
+        sceneManager.reloadPressed = true;
+        sceneManager.ReloadENDLevels();
         GameCtrl.instance.ReloadingScene();
     }
     public void btnReloadScene()
     {
-        sceemanager.ReloadPress();
+        sceneManager.ReloadPress();
         GameCtrl.instance.ReloadingScene();
     }
 
@@ -43,8 +43,8 @@ public class Router : MonoBehaviour
     }
     public void GoToMenu()
     {
-        sceemanager.reloadPressed = false;
-        sceemanager.ReloadENDLevels();
+        sceneManager.reloadPressed = false;
+        sceneManager.ReloadENDLevels();
         GameCtrl.instance.ReloadingScene();
     }
 
@@ -54,11 +54,11 @@ public class Router : MonoBehaviour
     }
     public void SkipScene()
     {
-        sceemanager.SkipScene();
+        sceneManager.SkipScene();
     }
     public void ResetScene()
     {
-        sceemanager.ResetScene();
+        sceneManager.ResetScene();
     }
 
     IEnumerator TapsAndLivesReset()
