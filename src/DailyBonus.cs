@@ -57,7 +57,7 @@ public class DailyBonus : MonoBehaviour
 		// becomes 3725 s, shown as "1h 02m 05s".
 		ulong diff = ((ulong) System.DateTime.Now.Ticks) - lastWheelSpin;
 		ulong m = diff / TimeSpan.TicksPerMillisecond;
-		float secondsLeft = (float)(msToWait - m) / 1000.0f;
+		float secondsLeft = (msToWait - m) / 1000.0f;
 
 		string r = "";
 		r += ((int)secondsLeft / 3600).ToString() + "h ";
@@ -89,7 +89,7 @@ public class DailyBonus : MonoBehaviour
 
         ulong diff = ((ulong)System.DateTime.Now.Ticks) - lastWheelSpin;
         ulong m = diff / TimeSpan.TicksPerMillisecond;
-        float secondsLeft = (float)(msToWait - m) / 1000.0f;
+        float secondsLeft = (msToWait - m) / 1000.0f;
 
         if (secondsLeft < 0)
         {

@@ -6,7 +6,7 @@ public class ScreenTest : MonoBehaviour
     {
         useGUILayout = false;
         float targetAspect = 16f / 9f;
-        float windowAspect = (float)Screen.width / (float)Screen.height;
+        float windowAspect = (float)Screen.width / Screen.height;
         // Sorts the aspect into buckets. 1920x1080 (1.78) gives 169, 1440x960 (1.5) gives 32, and
         // 1024x768 (1.33) gives 43.
         if (windowAspect >= 1.7)
