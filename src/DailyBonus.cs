@@ -14,7 +14,7 @@ public class DailyBonus : MonoBehaviour
     public Button btn_wheel;
     public SpinWheel spinWheel;
 	/// <summary>
-	/// Despite the name, this is in milliseconds: the default 10 makes the wheel ready again after
+	/// In milliseconds: the default 10 makes the wheel ready again after
 	/// 0.01 s.
 	/// </summary>
 	public float msToWait = 10f;
